@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// Places the fire button at the saved custom fire position, keeping its z unchanged.
+/// </summary>
+public class customize_position_fire : MonoBehaviour
+{
+	/// <summary>
+	/// Runs in Awake so the button is placed before any Start reads its position.
+	/// </summary>
+	public void Awake ()
+	{
+		float new_position_x = Stuff.custom_fire_x;
+		Vector3 pos_temp = (this.transform.position);
+		pos_temp.x = new_position_x;
+		this.transform.position = pos_temp;
+
+		float new_position_y = Stuff.custom_fire_y;
+		Vector3 pos_temp_y = (this.transform.position);
+		pos_temp_y.y = new_position_y;
+		this.transform.position = pos_temp_y;
+	}
+}
