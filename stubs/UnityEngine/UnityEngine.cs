@@ -147,7 +147,7 @@ namespace UnityEngine
 	/// </summary>
 	public static class Host {
 		public const int Step = 20;
-		public static int time, frames;
+		public static int time;
 		public static List<GameObject> scene = new List<GameObject> ();
 		// Levels loaded, URLs opened, quit, prefs written, and what the plugins report.
 		public static List<string> log = new List<string> ();
@@ -161,12 +161,12 @@ namespace UnityEngine
 		class Routine {
 			public MonoBehaviour owner;
 			public IEnumerator steps;
-			public int frame, until;
+			public int since, until;
 		}
 
 		public static void Reset () {
 			scene.Clear (); log.Clear (); drawn.Clear (); destroyed.Clear (); routines.Clear ();
-			time = frames = 0;
+			time = 0;
 		}
 
 		// One frame with these keys down and the button with this label clicked.
@@ -181,8 +181,8 @@ namespace UnityEngine
 			}
 			foreach (var b in behaviours) if (Live (b)) Call (b, "Update");
 			foreach (var r in routines.ToArray ()) {
-				if (!scene.Contains (r.owner.gameObject) || !r.owner.gameObject.activeSelf) routines.Remove (r);
-				else if (r.frame < frames && r.until <= time) {
+				if (!InScene (r.owner.gameObject)) routines.Remove (r);
+				else if (r.since < time && r.until <= time) {
 					routines.Remove (r);
 					Resume (r.owner, r.steps);
 				}
@@ -192,12 +192,15 @@ namespace UnityEngine
 			destroyed.Clear ();
 			keys = new KeyCode[0];
 			clicked = null;
-			frames++;
 			time += Step;
 		}
 
 		static bool Live (MonoBehaviour b) {
-			return b.enabled && b.gameObject.activeSelf && scene.Contains (b.gameObject);
+			return b.enabled && InScene (b.gameObject);
+		}
+
+		static bool InScene (GameObject o) {
+			return o.activeSelf && scene.Contains (o);
 		}
 
 		// Calls the named method if the component has one; one that returns IEnumerator runs as a coroutine.
@@ -213,7 +216,7 @@ namespace UnityEngine
 		internal static void Resume (MonoBehaviour owner, IEnumerator steps) {
 			if (!steps.MoveNext ()) return;
 			var wait = steps.Current as WaitForSeconds;
-			routines.Add (new Routine { owner = owner, steps = steps, frame = frames, until = time + (wait == null ? 0 : wait.milliseconds) });
+			routines.Add (new Routine { owner = owner, steps = steps, since = time, until = time + (wait == null ? 0 : wait.milliseconds) });
 		}
 	}
 }
