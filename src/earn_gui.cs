@@ -48,7 +48,7 @@ public class earn_gui : MonoBehaviour
 				// leaves the player on this screen.
 				if (Stuff.lastlevel == "level02" || Stuff.lastlevel == "level03" || Stuff.lastlevel == "level04" || Stuff.lastlevel == "level05" || Stuff.lastlevel == "level06" || Stuff.lastlevel == "level07" || Stuff.lastlevel == "level08") {
 					Application.LoadLevel ("LoadLevel");
-				} else if (Stuff.lastlevel == "B_level01" || Stuff.lastlevel == "B_level02" || Stuff.lastlevel == "B_level03" || Stuff.lastlevel == "B_level04") {
+				} else if (Stuff.lastlevel == "B_level01" || Stuff.lastlevel == "B_level02" || Stuff.lastlevel == "B_level03" || Stuff.lastlevel == "B_level04" || Stuff.lastlevel == "B_level05" || Stuff.lastlevel == "B_level06" || Stuff.lastlevel == "B_level07" || Stuff.lastlevel == "B_level08") {
 					Application.LoadLevel ("LoadLevel2");
 				} else if (Stuff.lastlevel == "survival01" || Stuff.lastlevel == "survival02" || Stuff.lastlevel == "survival03") {
 					Application.LoadLevel ("LoadSurvival");
@@ -65,14 +65,15 @@ public class earn_gui : MonoBehaviour
 	public void AwardGold ()
 	{
 
-		// Without a network the offer stays open, since can_push is already false but level_B is
-		// not set.
+		// Without a network the offer stays open: can_push turns true again so both buttons come
+		// back, and level_B is not set.
 		if (Stuff.network_on != "NotReachable") {
 			GameObject.Find ("Text_status").guiText.text = "Please wait\nContacting server...";
 			TapjoyAndroid.awardTapPoints (800);
 			Stuff.level_B [0] = 1;
 		} else {
 			GameObject.Find ("Text_status").guiText.text = "Error:\nNo Internet";
+			can_push = true;
 		}
 	}
 

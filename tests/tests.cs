@@ -127,11 +127,13 @@ public class Jobs
 		Assert.Equal ("Error:\nNo Internet", Text ("Text_status"));
 		Assert.Equal (0, Stuff.level_B [0]);
 		Assert.Empty (Host.log);
+		Assert.Equal (new[] { "button \"Play New Game\"", "button \"No Thanks\"" }, Host.drawn);
 	}
 
 	[Theory]
 	[InlineData ("level08", "LoadLevel LoadLevel")]
 	[InlineData ("B_level04", "LoadLevel LoadLevel2")]
+	[InlineData ("B_level06", "LoadLevel LoadLevel2")]
 	[InlineData ("survival03", "LoadLevel LoadSurvival")]
 	[InlineData ("level01", null)]
 	public void NoThanksRoutesByLastLevel (string lastlevel, string loaded)
