@@ -8,16 +8,14 @@ public class customize_position_ammo_amount : MonoBehaviour
 {
 	public void Start ()
 	{
-		float new_position_x = Stuff.custom_select_x + 0.002f;
-		Vector3 pos_temp = (this.transform.position);
-		pos_temp.x = new_position_x;
+		Vector3 pos_temp = this.transform.position;
+		pos_temp.x = Stuff.custom_select_x + 0.002f;
 		this.transform.position = pos_temp;
 
 		// The y offset is applied on its own, after x is set; the z of the transform is left as it
 		// was.
-		float new_position_y = Stuff.custom_select_y - 0.015f;
-		Vector3 pos_temp_y = (this.transform.position);
-		pos_temp_y.y = new_position_y;
+		Vector3 pos_temp_y = this.transform.position;
+		pos_temp_y.y = Stuff.custom_select_y - 0.015f;
 		this.transform.position = pos_temp_y;
 	}
 }

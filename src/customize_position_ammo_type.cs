@@ -9,14 +9,12 @@ public class customize_position_ammo_type : MonoBehaviour
 		{
 				// Uses Start rather than Awake, so it runs after the Awake of
 				// customize_position_select on the same frame.
-				float new_position_x = Stuff.custom_select_x - 0.001f;
-				Vector3 pos_temp = (this.transform.position);
-				pos_temp.x = new_position_x;
+				Vector3 pos_temp = this.transform.position;
+				pos_temp.x = Stuff.custom_select_x - 0.001f;
 				this.transform.position = pos_temp;
 		
-				float new_position_y = Stuff.custom_select_y;
-				Vector3 pos_temp_y = (this.transform.position);
-				pos_temp_y.y = new_position_y;
+				Vector3 pos_temp_y = this.transform.position;
+				pos_temp_y.y = Stuff.custom_select_y;
 				this.transform.position = pos_temp_y;
 		}
 }

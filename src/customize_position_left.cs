@@ -10,14 +10,12 @@ public class customize_position_left : MonoBehaviour
 	/// </summary>
 	public void Awake ()
 	{
-		float new_position_x = Stuff.custom_left_x;
-		Vector3 pos_temp = (this.transform.position);
-		pos_temp.x = new_position_x;
+		Vector3 pos_temp = this.transform.position;
+		pos_temp.x = Stuff.custom_left_x;
 		this.transform.position = pos_temp;
 
-		float new_position_y = Stuff.custom_left_y;
-		Vector3 pos_temp_y = (this.transform.position);
-		pos_temp_y.y = new_position_y;
+		Vector3 pos_temp_y = this.transform.position;
+		pos_temp_y.y = Stuff.custom_left_y;
 		this.transform.position = pos_temp_y;
 	}
 }
