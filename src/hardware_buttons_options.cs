@@ -13,30 +13,30 @@ public class hardware_buttons_options : MonoBehaviour {
 
 	public void Update () {
 	
-				// do_code runs before LoadLevel so the volumes are stored before the scene
+				// save_volumes runs before LoadLevel so the volumes are stored before the scene
 				// changes.
 				if (Input.GetKeyDown (KeyCode.Escape)) {
-			do_code();
+			save_volumes();
 						Application.LoadLevel (back_level);
 				}
 				if (Input.GetKeyDown (KeyCode.F4)) {
-			do_code();
+			save_volumes();
 						Application.LoadLevel ("Menu");
 				}
 				if (Input.GetKeyDown ("joystick button 0")) {
-			do_code();
+			save_volumes();
 						Application.LoadLevel (x_button);
 				}
 				if (Input.GetKeyDown ("joystick button 3")) {
-			do_code();
+			save_volumes();
 						Application.LoadLevel (o_button);
 				}
 				if (Input.GetKeyDown (KeyCode.JoystickButton7)) {
-			do_code();
+			save_volumes();
 						Application.LoadLevel (start_button);
 				}
 		if (Input.GetKeyDown (KeyCode.JoystickButton6)) {
-			do_code();
+			save_volumes();
 			Application.LoadLevel (select_button);
 		}
 		}
@@ -45,7 +45,7 @@ public class hardware_buttons_options : MonoBehaviour {
 	/// <summary>
 	/// Writes the current effect and music volumes to PlayerPrefs.
 	/// </summary>
-	public void do_code () {
+	public void save_volumes () {
 		PlayerPrefs.SetFloat ("volume_fx", Stuff.volume_fx);
 		PlayerPrefs.SetFloat ("volume_music", Stuff.volume_music);
 	}
