@@ -83,12 +83,12 @@ public class earn_gui : MonoBehaviour
 
 		// Waits until the deposit is confirmed and the offer is marked taken before saving.
 		if (Stuff.gold_deposited == 1 && Stuff.level_B [0] == 1) {
-			StartCoroutine (ShowAd ());
+			StartCoroutine (SaveAward ());
 
 		}
 	}
 
-	public IEnumerator ShowAd ()
+	public IEnumerator SaveAward ()
 	{
 		// Cleared first so the next Update does not start a second coroutine.
 		Stuff.gold_deposited = 0;
