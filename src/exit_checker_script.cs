@@ -9,16 +9,16 @@ public class exit_checker_script : MonoBehaviour
 	public void Update ()
 	{
 		if (Stuff.exit == true) {
-			(this.GetComponent (typeof(menubuttons_js)) as menubuttons_js).enabled = false;
-			(this.GetComponent (typeof(exit_confirm_script)) as exit_confirm_script).enabled = true;
+			GetComponent<menubuttons_js> ().enabled = false;
+			GetComponent<exit_confirm_script> ().enabled = true;
 			// Darkens the background plane while the prompt is up; nothing in this script restores
 			// its color.
 			GameObject.Find ("Plane").renderer.material.color = new Color (0.25f, 0.25f, 0.25f, 1);
 
 
 		} else if (Stuff.exit == false) {
-			(this.GetComponent (typeof(menubuttons_js)) as menubuttons_js).enabled = true;
-			(this.GetComponent (typeof(exit_confirm_script)) as exit_confirm_script).enabled = false;
+			GetComponent<menubuttons_js> ().enabled = true;
+			GetComponent<exit_confirm_script> ().enabled = false;
 
 		}
 	}

@@ -28,9 +28,9 @@ public class exit_confirm_script : MonoBehaviour
 		// absent.
 		mogaManagerObject = GameObject.Find ("MogaControllerManager");
 		if (mogaManagerObject != null) {
-			mogaManagerScript = mogaManagerObject.GetComponent (typeof(Moga_ControllerManager)) as Moga_ControllerManager;
+			mogaManagerScript = mogaManagerObject.GetComponent<Moga_ControllerManager> ();
 			if (mogaManagerScript != null) {
-				Input = (Moga_Input)GameObject.Find ("MogaInput").GetComponent (typeof(Moga_Input));
+				Input = GameObject.Find ("MogaInput").GetComponent<Moga_Input> ();
 				aButtonKeyCode = mogaManagerScript.p1ButtonA;
 				bButtonKeyCode = mogaManagerScript.p1ButtonB;
 				SelectKeyCode = mogaManagerScript.p1ButtonSelect;

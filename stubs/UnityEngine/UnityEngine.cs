@@ -57,6 +57,7 @@ namespace UnityEngine
 		public void SetActive (bool value) { activeSelf = value; }
 
 		public Component GetComponent (Type type) { return components.Find (type.IsInstanceOfType); }
+		public T GetComponent<T> () where T : Component { return GetComponent (typeof(T)) as T; }
 
 		public Component AddComponent (Type type) {
 			var component = (Component)Activator.CreateInstance (type);
@@ -77,8 +78,7 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
 
-		public Component GetComponent (Type type) { return gameObject.GetComponent (type); }
-		public T GetComponent<T> () where T : Component { return gameObject.GetComponent (typeof(T)) as T; }
+		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
 	}
 
 	public class Behaviour : Component { public bool enabled = true; }
